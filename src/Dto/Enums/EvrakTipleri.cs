@@ -1,0 +1,9 @@
+namespace NorsaVio.IngenicoApi.Dto.Enums
+{
+    public enum EvrakTipleri : byte
+    {
+        Fis,
+        Fatura,
+        Iade
+    }
+}

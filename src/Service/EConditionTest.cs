@@ -1,0 +1,11 @@
+namespace NorsaVio.IngenicoApi.Service
+{
+    public enum EConditionTest
+    {
+       EIsEqual,
+       EIsBigger,
+       EIsEqualOrBigger,
+       EIsSmaller,
+       EIsEqualOrSmaller
+    }
+}
