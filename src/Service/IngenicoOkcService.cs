@@ -1135,9 +1135,9 @@ namespace NorsaVio.IngenicoApi.Service
 
         /// <summary>
         /// Sends a document. An invoice sends only the invoice header; other types send each line
-        /// through SatisFisi with its own amount discount. If the error message contains
-        /// DLL_RETCODE_PAIRING_REQUIRED, Start runs once and the whole document is sent again; a
-        /// second pairing error is returned.
+        /// through SatisFisi with its own amount discount. If the error message is the one
+        /// HandleErrorCode gives for DLL_RETCODE_PAIRING_REQUIRED, Start runs once and the whole
+        /// document is sent again; a second pairing error is returned.
         /// </summary>
         public MethodResult<bool> FisGonder(EvrakDto evrak)
         {
@@ -1154,7 +1154,7 @@ namespace NorsaVio.IngenicoApi.Service
                     {
                         // tryCount limits the pairing retry to one; any other failure is returned
                         // at once.
-                        if (result.ErrorMessage.Contains("DLL_RETCODE_PAIRING_REQUIRED") && tryCount == 0)
+                        if (result.ErrorMessage == ErrorHelper.GetErrorTurkishDescription(ErrEnum.DLL_RETCODE_PAIRING_REQUIRED) && tryCount == 0)
                         {
                             tryCount += 1;
                             Start();
@@ -1171,7 +1171,7 @@ namespace NorsaVio.IngenicoApi.Service
                         var result = SatisFisi(item);
                         if (!result.Success)
                         {
-                            if (result.ErrorMessage.Contains("DLL_RETCODE_PAIRING_REQUIRED") && tryCount == 0)
+                            if (result.ErrorMessage == ErrorHelper.GetErrorTurkishDescription(ErrEnum.DLL_RETCODE_PAIRING_REQUIRED) && tryCount == 0)
                             {
                                 tryCount += 1;
                                 Start();
@@ -1292,9 +1292,9 @@ namespace NorsaVio.IngenicoApi.Service
             return cevap;
         }
         /// <summary>
-        /// Changes only the first department in the list: it reads the first chunk of current
-        /// departments, overwrites the entry at DepartmanNo - 1 and writes all twelve back. The
-        /// other entries are written as they were read.
+        /// Changes every department in the list: it reads the first chunk of current departments,
+        /// overwrites the entry at each DepartmanNo - 1 and writes all twelve back once. The other
+        /// entries are written as they were read.
         /// </summary>
         public MethodResult<bool> SetVergiDeparmanlari(List<DepartmanDto> departmanlar)
         {
@@ -1311,20 +1311,21 @@ namespace NorsaVio.IngenicoApi.Service
             // above.
             Json_GMPSmartDLL.FP3_GetDepartments_Ex(CurrentInterface, i, ref groupCnt, ref cnt, ref stDepartment, (12 - i));
 
-            // An empty list makes departman null and the next line throws; a DepartmanNo outside 1
-            // to 12 throws when indexing.
-            var departman = departmanlar.FirstOrDefault();
-            var index = departman.DepartmanNo - 1;
+            // A DepartmanNo outside 1 to 12 throws when indexing.
+            foreach (var departman in departmanlar)
+            {
+                var index = departman.DepartmanNo - 1;
 
-            stDepartment[index].u8TaxIndex = departman.KdvNo;
-            stDepartment[index].szDeptName = departman.DepartmanAdi;
-            // Every department written here gets the ITEM_NUMBER unit, the CURRENCY_TL currency
-            // and bLuchVoucher 0, whatever was read before.
-            stDepartment[index].iUnitType = (EItemUnitTypes)Enum.Parse(typeof(EItemUnitTypes), "ITEM_NUMBER", true);
-            stDepartment[index].u64Price = Convert.ToUInt64(departman.Fiyat * 100);
-            stDepartment[index].iCurrencyType = (ECurrency)Enum.Parse(typeof(ECurrency), "CURRENCY_TL", true);
-            stDepartment[index].u64Limit = Convert.ToUInt64(departman.Limit * 100);
-            stDepartment[index].bLuchVoucher = Convert.ToByte(0);
+                stDepartment[index].u8TaxIndex = departman.KdvNo;
+                stDepartment[index].szDeptName = departman.DepartmanAdi;
+                // Every department written here gets the ITEM_NUMBER unit, the CURRENCY_TL currency
+                // and bLuchVoucher 0, whatever was read before.
+                stDepartment[index].iUnitType = (EItemUnitTypes)Enum.Parse(typeof(EItemUnitTypes), "ITEM_NUMBER", true);
+                stDepartment[index].u64Price = Convert.ToUInt64(departman.Fiyat * 100);
+                stDepartment[index].iCurrencyType = (ECurrency)Enum.Parse(typeof(ECurrency), "CURRENCY_TL", true);
+                stDepartment[index].u64Limit = Convert.ToUInt64(departman.Limit * 100);
+                stDepartment[index].bLuchVoucher = Convert.ToByte(0);
+            }
 
             uint result;
             result = Json_GMPSmartDLL.FP3_SetDepartments(CurrentInterface, ref stDepartment, 12, "0000");
