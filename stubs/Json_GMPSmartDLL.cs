@@ -22,9 +22,10 @@ namespace Ingenico.GMP.TechCert
             return (uint)ErrEnum.DLL_RETCODE_OK;
         }
 
-        /// <summary>Pairs the register and fills the response.</summary>
+        /// <summary>Pairs the register and fills the response; with a receipt open it is already paired and answers APP_ERR_ALREADY_DONE.</summary>
         public static uint FP3_StartPairingInit(uint hInt, ref ST_GMP_PAIR pair, ref ST_GMP_PAIR_RESP response, int timeout)
         {
+            if (Register.Open != null) return (uint)ErrEnum.APP_ERR_ALREADY_DONE;
             Register.Paired = true;
             response.szEcrSerialNumber = Register.Serial;
             response.szProcOrderNumber = pair.szProcOrderNumber;
@@ -75,11 +76,12 @@ namespace Ingenico.GMP.TechCert
             return Register.ChangePercent(hTrx, itemNo, rate, -1, message, ticket, ref amount);
         }
 
-        /// <summary>Stores the invoice data on the transaction.</summary>
+        /// <summary>Stores the invoice data on the transaction; refused on a receipt whose header is of another type.</summary>
         public static uint FP3_SetInvoice(uint hInt, ulong hTrx, ref ST_INVIOCE_INFO invoice, ref ST_TICKET ticket, int timeout)
         {
             uint result = Register.Check(hTrx);
             if (result != 0) return result;
+            if (Register.Open.Type != null && Register.Open.Type != TTicketType.TInvoice) return (uint)ErrEnum.APP_ERR_INVOICE_NOT_ALLOWED;
             Register.Open.Invoice = invoice;
             Register.Open.Flags |= ETransactionFlags.FLG_XTRANS_INVOICE_PARAMETERS_SET;
             return Register.Filled(result, ticket);
@@ -151,10 +153,10 @@ namespace Ingenico.GMP.TechCert
             return (uint)ErrEnum.DLL_RETCODE_OK;
         }
 
-        /// <summary>Fills the departments from the index, up to max, and says how many.</summary>
+        /// <summary>Fills the departments from the index, up to max and at most six a call, and says how many.</summary>
         public static uint FP3_GetDepartments_Ex(uint hInt, byte index, ref int groupCount, ref int count, ref ST_DEPARTMENT[] departments, int max)
         {
-            count = Math.Min(max, Register.Departments.Length - index);
+            count = Math.Min(Math.Min(max, 6), Register.Departments.Length - index);
             for (int i = index; i < index + count; i++) departments[i] = Copy(Register.Departments[i]);
             return (uint)ErrEnum.DLL_RETCODE_OK;
         }

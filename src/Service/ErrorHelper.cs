@@ -330,7 +330,7 @@ namespace NorsaVio.IngenicoApi.Service
                 case ErrEnum.APP_ERR_GMP3_TAG_NOT_AVAILABLE: return "Uygun Olmayan Tag";
                 case ErrEnum.APP_ERR_GMP3_ENCRYPT_DECRYPT: return "Şifreleme Hatası";
                 case ErrEnum.APP_ERR_GMP3_MESSAGE_TYPE: return "Mesaj Tipi Hatalı";
-                case ErrEnum.APP_ERR_GMP3_DECOMPRESS: return "Sıkıştırma Hatası";
+                case ErrEnum.APP_ERR_GMP3_DECOMPRESS: return "Paket Açma Hatası";
                 // The merchant and branch unique-id codes keep "Merchant" in English inside
                 // Turkish text, while the branch text is fully Turkish.
                 case ErrEnum.APP_ERR_GMP3_INVALID_MERCHANT_UNIQUE_ID: return "Geçersiz Merchant Eşsiz Numarası";
@@ -455,7 +455,7 @@ namespace NorsaVio.IngenicoApi.Service
                 case ErrEnum.ING_PRN_RET_POINTER_IS_NULL: return "Null pointer error.";
                 case ErrEnum.ING_PRN_RET_INVALID_LIMITS: return "Limit error for hardware driver definitions";
                 case ErrEnum.ING_PRN_RET_IDLE_COMMINICATION_ERROR: return "External printer communication error.";
-                case ErrEnum.ING_PRN_RET_INTERNAL_PRINTER_ACQUIRE_ERROR: return "External printer is not acquired on IDLE";
+                case ErrEnum.ING_PRN_RET_INTERNAL_PRINTER_ACQUIRE_ERROR: return "Internal printer is not acquired on IDLE";
                 case ErrEnum.ING_PRN_RET_UNKNOWN: return "Unknown error occured.";
                 case ErrEnum.ING_PRN_RET_FUNCTION_NOT_FOUND: return "Callback function is not found";
                 case ErrEnum.ING_PRN_RET_HANDLE_ERROR: return "External error handle error";
@@ -472,7 +472,7 @@ namespace NorsaVio.IngenicoApi.Service
                 case ErrEnum.ING_PRN_RET_TYPE_NOT_SUPPORTED: return "Type of barcode/ QR is not supported";
                 case ErrEnum.ING_PRN_RET_IDLE_NOT_SUPPORT_COMMAND: return "Print command is not supported by IDLE.";
                 case ErrEnum.ING_PRN_RET_MEMORY_ERROR: return "Memory Error occured";
-                case ErrEnum.ING_PRN_RET_BITMAP_FORMAT_ERROR: return "Memory Error occured";
+                case ErrEnum.ING_PRN_RET_BITMAP_FORMAT_ERROR: return "Bitmap format error occured";
                 case ErrEnum.ING_PRN_RET_NO_CURRENT_OUTPUT: return "Current output is not found.";
                 case ErrEnum.ING_PRN_RET_PRINTER_CLOSED: return "Print process has been closed.";
                 case ErrEnum.ING_PRN_RET_NO_IMG_DATA: return "Image data was not found.";
@@ -532,7 +532,7 @@ namespace NorsaVio.IngenicoApi.Service
                 case ErrEnum.DLL_RETCODE_KEY_ERROR: return "Key hatası";
                 case ErrEnum.DLL_RETCODE_TERMSN_ERROR: return "Terminal Seri No Hatası";
                 case ErrEnum.DLL_RETCODE_ERROR_LRC: return "LRC Hatası";
-                case ErrEnum.DLL_RETCODE_REC_EOT_OK: return "EOT Alınamadı";
+                case ErrEnum.DLL_RETCODE_REC_EOT_OK: return "EOT Alındı";
                 case ErrEnum.DLL_RETCODE_ACK_NOT_RECEIVED: return "ACK Alınamadı";
                 // Terminal busy is reported like any other code. The switch gives it no special
                 // treatment, so any waiting or retry must rest on the code, not on this text.

@@ -255,15 +255,16 @@ namespace NorsaVio.IngenicoApi.Service
         byte[] TsmSign = null;
 
         /// <summary>
-        /// Always returns a fresh 24-byte copy, so FP3_Start never receives the stored array
-        /// itself; when the interface has no entry the array stays zero-filled.
+        /// Returns the interface's stored 24-byte array itself, adding a zero-filled one when the
+        /// interface has no entry, so the id FP3_Start writes into it is kept for the 2317
+        /// recovery.
         /// </summary>
         private byte[] GetUniqueIdByInterface(UInt32 InterfaceHandle)
         {
             byte[] InterfaceHandleUniqueId = new byte[24];
-            if (TransactionUniqueIdList.ContainsKey(InterfaceHandle))
+            if (!TransactionUniqueIdList.TryAdd(InterfaceHandle, InterfaceHandleUniqueId))
             {
-                Array.Copy(TransactionUniqueIdList[InterfaceHandle], InterfaceHandleUniqueId, 24);
+                InterfaceHandleUniqueId = TransactionUniqueIdList[InterfaceHandle];
             }
 
             return InterfaceHandleUniqueId;
@@ -594,7 +595,7 @@ namespace NorsaVio.IngenicoApi.Service
 
                                 userMessage[0].flag = 0x2010;
                                 userMessage[0].message = "Yine Bekleriz";
-                                userMessage[0].len = 8;
+                                userMessage[0].len = userMessage[0].message.Length;
 
                                 result = Json_GMPSmartDLL.FP3_PrintUserMessage(CurrentInterface, GetTransactionHandle(CurrentInterface), ref userMessage, (ushort)userMessage.Length, ref stTicket, 100000);
                                 // The result of FP3_PrintUserMessage is overwritten here, so only
@@ -934,10 +935,9 @@ namespace NorsaVio.IngenicoApi.Service
             result = Json_GMPSmartDLL.FP3_SetInvoice(CurrentInterface, GetTransactionHandle(CurrentInterface), ref stInvoice, ref stTicket, 100000);
             if (result != Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK))
             {
-                // HandleErrorCode is still called, so the 2317 recovery runs, but the result
-                // returned carries only Success false with no code or message.
-                HandleErrorCode<bool>(result);
-                return new MethodResult<bool>() { Success = false };
+                // HandleErrorCode's result is returned, so the caller gets the code and message,
+                // and the 2317 recovery still runs.
+                return HandleErrorCode<bool>(result);
             }
 
             result = GMPSmartDLL.FP3_TicketHeader(CurrentInterface, GetTransactionHandle(CurrentInterface), TTicketType.TInvoice, 100000);
@@ -949,8 +949,7 @@ namespace NorsaVio.IngenicoApi.Service
             }
             else
             {
-                HandleErrorCode<bool>(result);
-                return new MethodResult<bool>() { Success = false };
+                return HandleErrorCode<bool>(result);
             }
         }
 
@@ -1095,8 +1094,10 @@ namespace NorsaVio.IngenicoApi.Service
         }
         /// <summary>
         /// Checks the link with an echo, then starts pairing with fixed device fields and the
-        /// current date and time. Any failing step is returned; after a good pairing the active
-        /// handle is set to 0, so the next sale starts a new transaction.
+        /// current date and time. Any failing step is returned. A pairing answered with 2080, a
+        /// receipt still open, first voids its payments and the receipt and closes it, and is
+        /// still returned as a failure. After that or a good pairing the active handle is set to
+        /// 0, so the next sale starts a new transaction.
         /// </summary>
         public MethodResult<bool> Start()
         {
@@ -1118,8 +1119,9 @@ namespace NorsaVio.IngenicoApi.Service
             if (result != Convert.ToInt32(ErrEnum.DLL_RETCODE_OK)) return HandleErrorCode<bool>(result);
             result = Json_GMPSmartDLL.FP3_StartPairingInit(CurrentInterface, ref gmpPair, ref pairingResp, 100000);
             //pairing end
-            if (result != Convert.ToInt32(ErrEnum.DLL_RETCODE_OK)) return HandleErrorCode<bool>(result);
-            AddTrxHandles(CurrentInterface, hTrx, isBackground);
+            // 2080 means a receipt is still open: it is voided and closed on the active handle
+            // below, and only then is the handle set to 0.
+            if (result != Convert.ToInt32(ErrEnum.DLL_RETCODE_OK) && result != 2080) return HandleErrorCode<bool>(result);
             if (result == 2080)
             {
                 ST_TICKET ticket = new ST_TICKET();
@@ -1130,6 +1132,7 @@ namespace NorsaVio.IngenicoApi.Service
                 }
                 OnBnClickedButtonVoidAll();
             }
+            AddTrxHandles(CurrentInterface, hTrx, isBackground);
             return HandleErrorCode<bool>(result);
         }
 
@@ -1147,6 +1150,7 @@ namespace NorsaVio.IngenicoApi.Service
             do
             {
                 tekrarDene = false;
+                urunNo = 0x00;
                 if (evrak.EvrakTipi == EvrakTipleri.Fatura)
                 {
                     var result = SatisFaturasi(evrak);
@@ -1292,7 +1296,7 @@ namespace NorsaVio.IngenicoApi.Service
             return cevap;
         }
         /// <summary>
-        /// Changes every department in the list: it reads the first chunk of current departments,
+        /// Changes every department in the list: it reads all twelve current departments,
         /// overwrites the entry at each DepartmanNo - 1 and writes all twelve back once. The other
         /// entries are written as they were read.
         /// </summary>
@@ -1307,9 +1311,16 @@ namespace NorsaVio.IngenicoApi.Service
                 stDepartment[j_stDepartment] = new ST_DEPARTMENT();
             }
 
-            // The read result is not checked; slots it did not fill keep the empty objects created
-            // above.
-            Json_GMPSmartDLL.FP3_GetDepartments_Ex(CurrentInterface, i, ref groupCnt, ref cnt, ref stDepartment, (12 - i));
+            uint result;
+            // All twelve are read in chunks, as GetVergiDeparmanlari reads them, and a failed read
+            // is returned, so no department is written back empty.
+            do
+            {
+                result = Json_GMPSmartDLL.FP3_GetDepartments_Ex(CurrentInterface, i, ref groupCnt, ref cnt, ref stDepartment, (12 - i));
+                if (result != Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK)) return HandleErrorCode<bool>(result);
+
+                i += (byte)cnt;
+            } while ((12 - i) != 0);
 
             // A DepartmanNo outside 1 to 12 throws when indexing.
             foreach (var departman in departmanlar)
@@ -1327,7 +1338,6 @@ namespace NorsaVio.IngenicoApi.Service
                 stDepartment[index].bLuchVoucher = Convert.ToByte(0);
             }
 
-            uint result;
             result = Json_GMPSmartDLL.FP3_SetDepartments(CurrentInterface, ref stDepartment, 12, "0000");
             if (result != Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK)) return HandleErrorCode<bool>(result);
             return new MethodResult<bool>() { Success = true };

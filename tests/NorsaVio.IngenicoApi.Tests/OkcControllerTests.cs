@@ -10,9 +10,15 @@ namespace NorsaVio.IngenicoApi.Tests
     public class OkcControllerTests : OkcTestBase
     {
         [Fact]
-        public void Start_PairsWithTheRegister()
+        public void Start_PairsWithTheRegister_AndVoidsAndClosesAReceiptLeftOpen()
         {
             Assert.True(Success(Post("start")));
+            FisGonder(0, 0, Satir("Ekmek", "adet", 1, 5.00m));
+            Ode(0, 2.00m);
+            var printed = Yazdirilan(() => Post("start"));
+            Assert.Contains("ÖDEME İPTAL 0001 2.00", printed);
+            Assert.Contains("FİŞ İPTAL 5.00", printed);
+            Assert.False(FisAcik());
         }
 
         [Fact]
@@ -36,9 +42,14 @@ namespace NorsaVio.IngenicoApi.Tests
         }
 
         [Fact]
-        public void FisGonder_Invoice_SendsNumberAndTaxNumberWithTheHeader()
+        public void FisGonder_Invoice_SendsNumberAndTaxNumberWithTheHeader_AndARefusalCarriesItsMessage()
         {
             Post("start");
+            FisGonder(0, 0, Satir("Ekmek", "adet", 1, 5.00m));
+            var reddedilen = Post("fisgonder", new { evrakTipi = 1, belgeNo = "FTR2026000001", vkn = "1234567890" });
+            Assert.False(Success(reddedilen));
+            Assert.Equal("Geçersiz Fatura İşlemi", Mesaj(reddedilen));
+            Assert.True(Success(Post("fisiptal")));
             var printed = Yazdirilan(() => Assert.True(Success(Post("fisgonder", new { evrakTipi = 1, belgeNo = "FTR2026000001", vkn = "1234567890" }))));
             Assert.Contains("TInvoice FATURA NO FTR2026000001 VKN 1234567890", printed);
         }
@@ -107,6 +118,8 @@ namespace NorsaVio.IngenicoApi.Tests
             Assert.Equal(12.50m, departmanlar[1].GetProperty("fiyat").GetDecimal());
             Assert.Equal("TEMIZLIK", departmanlar[4].GetProperty("departmanAdi").GetString());
             Assert.Equal(250m, departmanlar[4].GetProperty("limit").GetDecimal());
+            // The register hands its departments over in chunks; those past the first stay as they were.
+            Assert.Equal("KISIM 12", departmanlar[11].GetProperty("departmanAdi").GetString());
         }
 
         [Fact]
