@@ -302,11 +302,11 @@ namespace NorsaVio.IngenicoApi.Service
             // On 2317 a new transaction is started with the stored unique id and becomes the
             // active handle. If that start returns 2080, the open ticket is reloaded, and the
             // message then describes the recovery result rather than the original code.
-            if (errorCode == 2317)
+            if (errorCode == (uint)ErrEnum.APP_ERR_GMP3_INVALID_HANDLE)
             {
                 uint res = GMPSmartDLL.FP3_Start(CurrentInterface, ref transactionHandle, isBackground, GetUniqueIdByInterface(CurrentInterface), 24, TsmSign, TsmSign == null ? 0 : TsmSign.Length, null, 0, 10000);
                 AddTrxHandles(CurrentInterface, transactionHandle, isBackground);
-                if (res == 2080)
+                if (res == (uint)ErrEnum.APP_ERR_ALREADY_DONE)
                     res = ReloadTransaction();
                 message = GetErrorMessage(res);
             }
@@ -404,7 +404,7 @@ namespace NorsaVio.IngenicoApi.Service
                 AddTrxHandles(CurrentInterface, transactionHandle, isBackground);
                 // A start that returns 2080 voids and closes the open receipt, but result keeps
                 // 2080, so the caller still sees a failure and must call again.
-                if (result == 2080)
+                if (result == (uint)ErrEnum.APP_ERR_ALREADY_DONE)
                     OnBnClickedButtonVoidAll();
                 else if (result == Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK))
                     result = GMPSmartDLL.FP3_TicketHeader(CurrentInterface, GetTransactionHandle(CurrentInterface), ticketType, 100000);
@@ -441,8 +441,8 @@ namespace NorsaVio.IngenicoApi.Service
             result = Json_GMPSmartDLL.FP3_GetTicket(CurrentInterface, GetTransactionHandle(CurrentInterface), ref stTicket, 100000);
             if (result == Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK))
             {
-                // Keeps only the 0x00200000 bit, so the value is either 0 or 0x00200000.
-                return stTicket.TransactionFlags & 0x00200000;
+                // Keeps only the online invoice bit, so the value is either 0 or that bit.
+                return stTicket.TransactionFlags & (uint)ETransactionFlags.FLG_XTRANS_ONLINE_INVOICE_PARAMETERS_SET;
             }
             return 0;
         }
@@ -580,12 +580,12 @@ namespace NorsaVio.IngenicoApi.Service
                         // and this closing sequence runs. A 2080 return at either print step still
                         // lets the sequence go on.
                         result = GMPSmartDLL.FP3_PrintTotalsAndPayments(CurrentInterface, GetTransactionHandle(CurrentInterface), 100000);
-                        if (result == Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK) || result == 2080)
+                        if (result == Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK) || result == (uint)ErrEnum.APP_ERR_ALREADY_DONE)
                         {
                             result = GMPSmartDLL.FP3_PrintBeforeMF(CurrentInterface, GetTransactionHandle(CurrentInterface), 100000);
 
                             // if error 2080, it has printed before.
-                            if (result == Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK) || result == 2080)
+                            if (result == Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK) || result == (uint)ErrEnum.APP_ERR_ALREADY_DONE)
                             {
                                 ST_USER_MESSAGE[] userMessage = new ST_USER_MESSAGE[1];
                                 for (int i = 0; i < userMessage.Length; ++i)
@@ -602,7 +602,7 @@ namespace NorsaVio.IngenicoApi.Service
                                 // the fiscal end print decides whether the receipt gets closed.
                                 result = GMPSmartDLL.FP3_PrintMF(CurrentInterface, GetTransactionHandle(CurrentInterface), 100000);
 
-                                if (result == Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK) || result == 2080)
+                                if (result == Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK) || result == (uint)ErrEnum.APP_ERR_ALREADY_DONE)
                                 {
                                     // The unique id is cleared before the close, so the next
                                     // transaction starts without it even if FP3_Close fails and
@@ -624,7 +624,7 @@ namespace NorsaVio.IngenicoApi.Service
                 // For payment types 0x04 and 0x10, the error text and codes are read from the last
                 // payment on the ticket; the checks before it guard against a ticket with no
                 // payments.
-                case 2086:
+                case (uint)ErrEnum.APP_ERR_PAYMENT_NOT_SUCCESSFUL_AND_MORE_ERROR_CODE:
                     if (stTicket.totalNumberOfPayments != 0 && stTicket.stPayment[0] != null)
                     {
                         if (stPaymentRequest[0].typeOfPayment == 0x00000004 || stPaymentRequest[0].typeOfPayment == 0x00000010)
@@ -637,7 +637,7 @@ namespace NorsaVio.IngenicoApi.Service
 
                 // Needs no extra handling; like every other code it goes through HandleErrorCode
                 // below.
-                case 2085:
+                case (uint)ErrEnum.APP_ERR_PAYMENT_NOT_SUCCESSFUL_AND_NO_MORE_ERROR_CODE:
                     break;
             }
             return HandleErrorCode<bool>(result);
@@ -703,7 +703,7 @@ namespace NorsaVio.IngenicoApi.Service
         {
             // If m_type is outside 0 to 3, no device call is made and this preset code goes to
             // HandleErrorCode as a failure.
-            uint result = 0xF00B;
+            uint result = (uint)ErrEnum.DLL_RETCODE_FAIL;
             ST_TICKET stTicket = new ST_TICKET();
 
             // In batch mode the change is only queued and the result is success; the message text
@@ -828,7 +828,7 @@ namespace NorsaVio.IngenicoApi.Service
         private MethodResult<bool> SatisFisi(EvrakItemDto item)
         {
             UInt32 result = 0;
-            UInt16 u16Currency = 949;
+            UInt16 u16Currency = (UInt16)ECurrency.CURRENCY_TL;
             byte iUnitType = Convert.ToByte(GetBirim(item.BirimAdi));
             ST_TICKET stTicket = new ST_TICKET();
             ST_ITEM stItem = new ST_ITEM();
@@ -875,8 +875,8 @@ namespace NorsaVio.IngenicoApi.Service
                     stTicket.SaleInfo[0] = new ST_SALEINFO();
                     result = Json_GMPSmartDLL.FP3_ItemSale(CurrentInterface, GetTransactionHandle(CurrentInterface), ref stItem, ref stTicket, 100000);
 
-                    if (result == 2067) return HandleErrorCode<bool>(result);
-                    else if (result != 2077) break;
+                    if (result == (uint)ErrEnum.APP_ERR_FIS_LIMITI_ASILAMAZ) return HandleErrorCode<bool>(result);
+                    else if (result != (uint)ErrEnum.APP_ERR_TICKET_HEADER_NOT_PRINTED) break;
 
                     ClearTransactionUniqueId(CurrentInterface);
                     ulong transactionHandle = GetTransactionHandle(CurrentInterface);
@@ -902,7 +902,7 @@ namespace NorsaVio.IngenicoApi.Service
             string barkod = item.Vkn;
 
             UInt32 result;
-            UInt16 u16Currency = 949;
+            UInt16 u16Currency = (UInt16)ECurrency.CURRENCY_TL;
             ST_TICKET stTicket = new ST_TICKET();
             ST_INVIOCE_INFO stInvoice = new ST_INVIOCE_INFO();
             UInt64 option_flags = 0;
@@ -943,7 +943,7 @@ namespace NorsaVio.IngenicoApi.Service
             result = GMPSmartDLL.FP3_TicketHeader(CurrentInterface, GetTransactionHandle(CurrentInterface), TTicketType.TInvoice, 100000);
 
             // A header return of 2078 also counts as success.
-            if (result == Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK) || result == 2078)
+            if (result == Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK) || result == (uint)ErrEnum.APP_ERR_TICKET_HEADER_ALREADY_PRINTED)
             {
                 return new MethodResult<bool>() { Success = true };
             }
@@ -959,13 +959,13 @@ namespace NorsaVio.IngenicoApi.Service
         /// </summary>
         private MethodResult<bool> NakitOde(decimal amount)
         {
-            UInt16 u16Currency = 949;
+            UInt16 u16Currency = (UInt16)ECurrency.CURRENCY_TL;
             UInt32 tutar = Convert.ToUInt32(amount * 100);
             ST_PAYMENT_REQUEST[] stPaymentRequest = new ST_PAYMENT_REQUEST[1];
 
             if (u16Currency == 0)
             {
-                u16Currency = 949;
+                u16Currency = (UInt16)ECurrency.CURRENCY_TL;
             }
 
             for (int i = 0; i < stPaymentRequest.Length; ++i)
@@ -986,13 +986,13 @@ namespace NorsaVio.IngenicoApi.Service
         /// </summary>
         private MethodResult<bool> AcikHesap(decimal amount)
         {
-            UInt16 u16Currency = 949;
+            UInt16 u16Currency = (UInt16)ECurrency.CURRENCY_TL;
             UInt32 tutar = Convert.ToUInt32(amount * 100);
             ST_PAYMENT_REQUEST[] stPaymentRequest = new ST_PAYMENT_REQUEST[1];
 
             if (u16Currency == 0)
             {
-                u16Currency = 949;
+                u16Currency = (UInt16)ECurrency.CURRENCY_TL;
             }
 
             for (int i = 0; i < stPaymentRequest.Length; ++i)
@@ -1013,14 +1013,14 @@ namespace NorsaVio.IngenicoApi.Service
         /// </summary>
         private MethodResult<bool> YemekCeki(decimal amount)
         {
-            UInt16 u16Currency = 949;
+            UInt16 u16Currency = (UInt16)ECurrency.CURRENCY_TL;
             UInt32 tutar = Convert.ToUInt32(amount * 100);
             ST_PAYMENT_REQUEST[] stPaymentRequest = new ST_PAYMENT_REQUEST[1];
             ST_PAYMENT_APPLICATION_INFO stApp = new ST_PAYMENT_APPLICATION_INFO();
 
             if (u16Currency == 0)
             {
-                u16Currency = 949;
+                u16Currency = (UInt16)ECurrency.CURRENCY_TL;
             }
 
             for (int i = 0; i < stPaymentRequest.Length; ++i)
@@ -1044,7 +1044,7 @@ namespace NorsaVio.IngenicoApi.Service
         /// </summary>
         private MethodResult<bool> KrediKarti(IngenicoOkcService.PaymentType paymentType, ushort bkmId, ushort taksitSayisi, decimal amount)
         {
-            UInt16 u16Currency = 949;
+            UInt16 u16Currency = (UInt16)ECurrency.CURRENCY_TL;
             ST_PAYMENT_REQUEST[] stPaymentRequest = new ST_PAYMENT_REQUEST[1];
             MethodResult<bool> cevap;
             for (int i = 0; i < stPaymentRequest.Length; ++i)
@@ -1054,7 +1054,7 @@ namespace NorsaVio.IngenicoApi.Service
 
             if (u16Currency == 0)
             {
-                u16Currency = 949;
+                u16Currency = (UInt16)ECurrency.CURRENCY_TL;
             }
 
             // Each card payment gets its own id from GenerateUniqueId.
@@ -1121,8 +1121,8 @@ namespace NorsaVio.IngenicoApi.Service
             //pairing end
             // 2080 means a receipt is still open: it is voided and closed on the active handle
             // below, and only then is the handle set to 0.
-            if (result != Convert.ToInt32(ErrEnum.DLL_RETCODE_OK) && result != 2080) return HandleErrorCode<bool>(result);
-            if (result == 2080)
+            if (result != Convert.ToInt32(ErrEnum.DLL_RETCODE_OK) && result != (uint)ErrEnum.APP_ERR_ALREADY_DONE) return HandleErrorCode<bool>(result);
+            if (result == (uint)ErrEnum.APP_ERR_ALREADY_DONE)
             {
                 ST_TICKET ticket = new ST_TICKET();
                 UInt32 r = Json_GMPSmartDLL.FP3_GetTicket(CurrentInterface, GetTransactionHandle(CurrentInterface), ref ticket, 100000);
@@ -1203,9 +1203,8 @@ namespace NorsaVio.IngenicoApi.Service
                 }
             } while (tekrarDene);
 
-            // The receipt discount is applied only when EvrakTipi's value is 0, after all lines
-            // and line discounts.
-            if (evrak.IndirimTutari > 0 && (byte)evrak.EvrakTipi == 0x00)
+            // The receipt discount is applied only to a Fis, after all lines and line discounts.
+            if (evrak.IndirimTutari > 0 && evrak.EvrakTipi == EvrakTipleri.Fis)
             {
                 UInt32 tutar = Convert.ToUInt32(evrak.IndirimTutari * 100);
                 var result = FisTutarIndirim(Convert.ToInt32(tutar), "İndirim");
@@ -1439,12 +1438,12 @@ namespace NorsaVio.IngenicoApi.Service
         
 
         /// <summary>
-        /// Picks the payment method from OdemeTipi; a value of 0 means cash. A type not matched
-        /// here sends nothing and still returns success.
+        /// Picks the payment method from OdemeTipi. A type not matched here sends nothing and still
+        /// returns success.
         /// </summary>
         public MethodResult<bool> OdemeGonder(OdemeItemDto item)
         {
-            if ((byte)item.OdemeTipi == 0x00) //nakit ödeme
+            if (item.OdemeTipi == PaymentTypes.Nakit)
             {
                 var odeme = NakitOde(item.OdemeTutari);
                 if (!odeme.Success) return odeme;
