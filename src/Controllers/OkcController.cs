@@ -22,10 +22,7 @@ namespace NorsaVio.IngenicoApi.Controllers
 
         public OkcController(IngenicoOkcService service)
         {
-            if (_service == null)
-            {
-                _service = service;
-            }
+            _service = service;
         }
 
         /// <summary>

@@ -649,14 +649,10 @@ namespace NorsaVio.IngenicoApi.Service
         /// </summary>
         private String GenerateUniqueId()
         {
-            UInt32 result;
             Byte[] rrn_s = new Byte[17];
-            String s;
 
-            result = GMPSmartDLL.GenerateUniqueID(rrn_s);
-            s = GMP_Tools.GetStringFromBytes(rrn_s);
-
-            return s;
+            GMPSmartDLL.GenerateUniqueID(rrn_s);
+            return GMP_Tools.GetStringFromBytes(rrn_s);
         }
 
         private string getAppTypeName(UInt16 m_typeOfPayment)
@@ -897,10 +893,6 @@ namespace NorsaVio.IngenicoApi.Service
         /// </summary>
         private MethodResult<bool> SatisFaturasi(EvrakDto item)
         {
-            
-            string urunAdi = item.BelgeNo; 
-            string barkod = item.Vkn;
-
             UInt32 result;
             UInt16 u16Currency = (UInt16)ECurrency.CURRENCY_TL;
             ST_TICKET stTicket = new ST_TICKET();
@@ -912,13 +904,13 @@ namespace NorsaVio.IngenicoApi.Service
             stInvoice.no = new byte[25];
             // The invoice number must fit in 25 bytes and the tax number in 12, or the copy
             // throws.
-            ConvertAscToBcdArray(urunAdi, ref stInvoice.no, stInvoice.no.Length);
+            ConvertAscToBcdArray(item.BelgeNo, ref stInvoice.no, stInvoice.no.Length);
 
             stInvoice.tck_no = new byte[12];
             ConvertAscToBcdArray("", ref stInvoice.tck_no, stInvoice.tck_no.Length);
 
             stInvoice.vk_no = new byte[12];
-            ConvertAscToBcdArray(barkod, ref stInvoice.vk_no, stInvoice.vk_no.Length);
+            ConvertAscToBcdArray(item.Vkn, ref stInvoice.vk_no, stInvoice.vk_no.Length);
 
 
             if (GetTransactionHandle(CurrentInterface) == 0)
@@ -963,11 +955,6 @@ namespace NorsaVio.IngenicoApi.Service
             UInt32 tutar = Convert.ToUInt32(amount * 100);
             ST_PAYMENT_REQUEST[] stPaymentRequest = new ST_PAYMENT_REQUEST[1];
 
-            if (u16Currency == 0)
-            {
-                u16Currency = (UInt16)ECurrency.CURRENCY_TL;
-            }
-
             for (int i = 0; i < stPaymentRequest.Length; ++i)
             {
                 stPaymentRequest[i] = new ST_PAYMENT_REQUEST();
@@ -990,19 +977,14 @@ namespace NorsaVio.IngenicoApi.Service
             UInt32 tutar = Convert.ToUInt32(amount * 100);
             ST_PAYMENT_REQUEST[] stPaymentRequest = new ST_PAYMENT_REQUEST[1];
 
-            if (u16Currency == 0)
-            {
-                u16Currency = (UInt16)ECurrency.CURRENCY_TL;
-            }
-
             for (int i = 0; i < stPaymentRequest.Length; ++i)
             {
                 stPaymentRequest[i] = new ST_PAYMENT_REQUEST();
             }
             stPaymentRequest[0].typeOfPayment = 0x2000;
             stPaymentRequest[0].subtypeOfPayment = 0x00;
-            stPaymentRequest[0].payAmount = (UInt32)tutar;
-            stPaymentRequest[0].payAmountCurrencyCode = (UInt16)u16Currency;
+            stPaymentRequest[0].payAmount = tutar;
+            stPaymentRequest[0].payAmountCurrencyCode = u16Currency;
 
             return GetPayment(stPaymentRequest, 1);
         }
@@ -1018,19 +1000,14 @@ namespace NorsaVio.IngenicoApi.Service
             ST_PAYMENT_REQUEST[] stPaymentRequest = new ST_PAYMENT_REQUEST[1];
             ST_PAYMENT_APPLICATION_INFO stApp = new ST_PAYMENT_APPLICATION_INFO();
 
-            if (u16Currency == 0)
-            {
-                u16Currency = (UInt16)ECurrency.CURRENCY_TL;
-            }
-
             for (int i = 0; i < stPaymentRequest.Length; ++i)
             {
                 stPaymentRequest[i] = new ST_PAYMENT_REQUEST();
             }
             stPaymentRequest[0].typeOfPayment = 0x0008;
             stPaymentRequest[0].subtypeOfPayment = 0x00;
-            stPaymentRequest[0].payAmount = (UInt32)tutar;
-            stPaymentRequest[0].payAmountCurrencyCode = (UInt16)u16Currency;
+            stPaymentRequest[0].payAmount = tutar;
+            stPaymentRequest[0].payAmountCurrencyCode = u16Currency;
             stPaymentRequest[0].bankBkmId = stApp.u16AppId;
             stPaymentRequest[0].numberOfinstallments = 0;
 
@@ -1042,19 +1019,13 @@ namespace NorsaVio.IngenicoApi.Service
         /// id and the instalment count. OdemeGonder always passes SELECT_TRANSACTION_TYPE_ON_DEVICE
         /// and 0 instalments, and passes the payment type index from GetOdemeTipleri as bkmId.
         /// </summary>
-        private MethodResult<bool> KrediKarti(IngenicoOkcService.PaymentType paymentType, ushort bkmId, ushort taksitSayisi, decimal amount)
+        private MethodResult<bool> KrediKarti(PaymentType paymentType, ushort bkmId, ushort taksitSayisi, decimal amount)
         {
             UInt16 u16Currency = (UInt16)ECurrency.CURRENCY_TL;
             ST_PAYMENT_REQUEST[] stPaymentRequest = new ST_PAYMENT_REQUEST[1];
-            MethodResult<bool> cevap;
             for (int i = 0; i < stPaymentRequest.Length; ++i)
             {
                 stPaymentRequest[i] = new ST_PAYMENT_REQUEST();
-            }
-
-            if (u16Currency == 0)
-            {
-                u16Currency = (UInt16)ECurrency.CURRENCY_TL;
             }
 
             // Each card payment gets its own id from GenerateUniqueId.
@@ -1082,15 +1053,13 @@ namespace NorsaVio.IngenicoApi.Service
             stPaymentRequest[0].typeOfPayment = 0x00000004; // credit card
             stPaymentRequest[0].payAmount = Convert.ToUInt32(amount * 100);
             stPaymentRequest[0].payAmountBonus = 0;
-            stPaymentRequest[0].payAmountCurrencyCode = (UInt16)u16Currency;
+            stPaymentRequest[0].payAmountCurrencyCode = u16Currency;
             stPaymentRequest[0].bankBkmId = bkmId;
             stPaymentRequest[0].numberOfinstallments = taksitSayisi;
             stPaymentRequest[0].transactionFlag = 0;
             stPaymentRequest[0].rawData = System.Text.Encoding.Default.GetBytes("RawData from external application for the payment application");
             stPaymentRequest[0].rawDataLen = (ushort)stPaymentRequest[0].rawData.Length;
-            cevap = GetPayment(stPaymentRequest, 1);
-            
-            return cevap;
+            return GetPayment(stPaymentRequest, 1);
         }
         /// <summary>
         /// Checks the link with an echo, then starts pairing with fixed device fields and the
@@ -1114,7 +1083,6 @@ namespace NorsaVio.IngenicoApi.Service
             // Date goes as six digits ddMMyy and time as HHmmss, both from the local clock.
             gmpPair.szProcDate = DateTime.Now.ToString("ddMMyy");
             gmpPair.szProcTime = DateTime.Now.ToString("HHmmss");
-            ulong hTrx = 0;
             result = Json_GMPSmartDLL.FP3_Echo(CurrentInterface, ref echoResp, 10000);
             if (result != Convert.ToInt32(ErrEnum.DLL_RETCODE_OK)) return HandleErrorCode<bool>(result);
             result = Json_GMPSmartDLL.FP3_StartPairingInit(CurrentInterface, ref gmpPair, ref pairingResp, 100000);
@@ -1132,7 +1100,7 @@ namespace NorsaVio.IngenicoApi.Service
                 }
                 OnBnClickedButtonVoidAll();
             }
-            AddTrxHandles(CurrentInterface, hTrx, isBackground);
+            AddTrxHandles(CurrentInterface, 0, isBackground);
             return HandleErrorCode<bool>(result);
         }
 
@@ -1330,11 +1298,11 @@ namespace NorsaVio.IngenicoApi.Service
                 stDepartment[index].szDeptName = departman.DepartmanAdi;
                 // Every department written here gets the ITEM_NUMBER unit, the CURRENCY_TL currency
                 // and bLuchVoucher 0, whatever was read before.
-                stDepartment[index].iUnitType = (EItemUnitTypes)Enum.Parse(typeof(EItemUnitTypes), "ITEM_NUMBER", true);
+                stDepartment[index].iUnitType = EItemUnitTypes.ITEM_NUMBER;
                 stDepartment[index].u64Price = Convert.ToUInt64(departman.Fiyat * 100);
-                stDepartment[index].iCurrencyType = (ECurrency)Enum.Parse(typeof(ECurrency), "CURRENCY_TL", true);
+                stDepartment[index].iCurrencyType = ECurrency.CURRENCY_TL;
                 stDepartment[index].u64Limit = Convert.ToUInt64(departman.Limit * 100);
-                stDepartment[index].bLuchVoucher = Convert.ToByte(0);
+                stDepartment[index].bLuchVoucher = 0;
             }
 
             result = Json_GMPSmartDLL.FP3_SetDepartments(CurrentInterface, ref stDepartment, 12, "0000");
@@ -1485,7 +1453,6 @@ namespace NorsaVio.IngenicoApi.Service
         public MethodResult<bool> OdemeIptalEt(ushort index)
         {
             UInt32 result;
-            ushort sequenceNo;
             ST_TICKET stTicket = new ST_TICKET();
 
             if (Mode == Modes.BatchMode)
@@ -1500,10 +1467,9 @@ namespace NorsaVio.IngenicoApi.Service
                 result = Json_GMPSmartDLL.FP3_GetTicket(CurrentInterface, GetTransactionHandle(CurrentInterface), ref stTicket, 100000);  // original receipt
                 if (result != Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK)) return HandleErrorCode<bool>(result);
 
-                sequenceNo = index;
                 // Returns the void result directly, so the success result at the end is reached
                 // only in batch mode.
-                result = Json_GMPSmartDLL.FP3_VoidPayment(CurrentInterface, GetTransactionHandle(CurrentInterface), sequenceNo, ref stTicket, 100000);
+                result = Json_GMPSmartDLL.FP3_VoidPayment(CurrentInterface, GetTransactionHandle(CurrentInterface), index, ref stTicket, 100000);
                 return HandleErrorCode<bool>(result);
             }
             return new MethodResult<bool>() { Success = true,ResultValue=true };
