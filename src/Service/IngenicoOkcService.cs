@@ -186,10 +186,10 @@ namespace NorsaVio.IngenicoApi.Service
             int byteArrLength = 0;
             // X2 gives as many digits as the value needs, so a length of 300 gives "12C". It is
             // padded to "012C" so that StringToByteArray keeps the high digit and writes 2C 01.
-            var commandTypeStr = bufferLen.ToString("X2");
-            if (commandTypeStr.Length % 2 == 1)
-                commandTypeStr = "0" + commandTypeStr;
-            StringToByteArray(commandTypeStr, commandLength, ref byteArrLength);
+            var commandLengthStr = bufferLen.ToString("X2");
+            if (commandLengthStr.Length % 2 == 1)
+                commandLengthStr = "0" + commandLengthStr;
+            StringToByteArray(commandLengthStr, commandLength, ref byteArrLength);
             Buffer.BlockCopy(commandLength, 0, commandByte, 4, 2);
             Buffer.BlockCopy(buffer, 0, commandByte, 6, bufferLen); //data;
         }
@@ -210,7 +210,7 @@ namespace NorsaVio.IngenicoApi.Service
         /// active handle and clear the unique id. In batch mode it queues the two prepared commands
         /// and reports success, because result stays 0.
         /// </summary>
-        private MethodResult<bool> OnBnClickedButtonVoidAll()
+        private MethodResult<bool> VoidAllAndClose()
         {
             uint result = 0;
             ST_TICKET ticket = new ST_TICKET();
@@ -405,7 +405,7 @@ namespace NorsaVio.IngenicoApi.Service
                 // A start that returns 2080 voids and closes the open receipt, but result keeps
                 // 2080, so the caller still sees a failure and must call again.
                 if (result == (uint)ErrEnum.APP_ERR_ALREADY_DONE)
-                    OnBnClickedButtonVoidAll();
+                    VoidAllAndClose();
                 else if (result == Convert.ToUInt32(ErrEnum.DLL_RETCODE_OK))
                     result = GMPSmartDLL.FP3_TicketHeader(CurrentInterface, GetTransactionHandle(CurrentInterface), ticketType, 100000);
             }
@@ -451,7 +451,7 @@ namespace NorsaVio.IngenicoApi.Service
         /// Copies the first str.Length bytes of the encoded text into arr and leaves the rest of
         /// arr as it was; arr must be at least that long or Array.Copy throws.
         /// </summary>
-        private void ConvertAscToBcdArray(string str, ref byte[] arr, int arrLen)
+        private void CopyTextToByteArray(string str, ref byte[] arr, int arrLen)
         {
             arrLen = str.Length;
             Array.Copy(System.Text.Encoding.Default.GetBytes(str), 0, arr, 0, str.Length);
@@ -891,7 +891,7 @@ namespace NorsaVio.IngenicoApi.Service
         /// identity number is left empty. A transaction is started and its option flags set only
         /// when none is active; then the invoice data and TInvoice header are sent.
         /// </summary>
-        private MethodResult<bool> SatisFaturasi(EvrakDto item)
+        private MethodResult<bool> SatisFaturasi(EvrakDto evrak)
         {
             UInt32 result;
             UInt16 u16Currency = (UInt16)ECurrency.CURRENCY_TL;
@@ -904,13 +904,13 @@ namespace NorsaVio.IngenicoApi.Service
             stInvoice.no = new byte[25];
             // The invoice number must fit in 25 bytes and the tax number in 12, or the copy
             // throws.
-            ConvertAscToBcdArray(item.BelgeNo, ref stInvoice.no, stInvoice.no.Length);
+            CopyTextToByteArray(evrak.BelgeNo, ref stInvoice.no, stInvoice.no.Length);
 
             stInvoice.tck_no = new byte[12];
-            ConvertAscToBcdArray("", ref stInvoice.tck_no, stInvoice.tck_no.Length);
+            CopyTextToByteArray("", ref stInvoice.tck_no, stInvoice.tck_no.Length);
 
             stInvoice.vk_no = new byte[12];
-            ConvertAscToBcdArray(item.Vkn, ref stInvoice.vk_no, stInvoice.vk_no.Length);
+            CopyTextToByteArray(evrak.Vkn, ref stInvoice.vk_no, stInvoice.vk_no.Length);
 
 
             if (GetTransactionHandle(CurrentInterface) == 0)
@@ -1098,7 +1098,7 @@ namespace NorsaVio.IngenicoApi.Service
                 {
                     r = Json_GMPSmartDLL.FP3_VoidPayment(CurrentInterface, GetTransactionHandle(CurrentInterface), (ushort)i, ref ticket, 100000);
                 }
-                OnBnClickedButtonVoidAll();
+                VoidAllAndClose();
             }
             AddTrxHandles(CurrentInterface, 0, isBackground);
             return HandleErrorCode<bool>(result);
@@ -1339,12 +1339,12 @@ namespace NorsaVio.IngenicoApi.Service
         }
 
         /// <summary>
-        /// Voids and closes the open receipt through OnBnClickedButtonVoidAll, then clears the
+        /// Voids and closes the open receipt through VoidAllAndClose, then clears the
         /// unique id again even when the void failed.
         /// </summary>
         public MethodResult<bool> FisIptal()
         {
-            MethodResult<bool> result = OnBnClickedButtonVoidAll();
+            MethodResult<bool> result = VoidAllAndClose();
             ClearTransactionUniqueId(CurrentInterface);
             return result;
         }
